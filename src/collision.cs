@@ -9,6 +9,7 @@ public class collision : MonoBehaviour
     public AudioSource viha;
 
     private AudioSource temp;
+    private bool inside;
 
     // Start is called before the first frame update
     void Start()
@@ -16,19 +17,12 @@ public class collision : MonoBehaviour
         temp = GetComponent<AudioSource>();
     }
 
-    /// <summary>
-    /// Fires only on frames where a click and trigger contact coincide; each such click starts
-    /// another coroutine.
-    /// </summary>
+    // Physics steps note the contact; Update reads the click once a frame.
+    void FixedUpdate() => inside = false;
+
     void OnTriggerStay(Collider other) 
     {
-        if (Input.GetMouseButtonDown(0)) 
-        {
-            Debug.Log("bum toisto");
-            pupu.SetTrigger("test2");
-
-            StartCoroutine(MyMethod());
-        }
+        inside = true;
     }
     
     IEnumerator MyMethod()
@@ -45,6 +39,12 @@ public class collision : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        
+        if (inside && Input.GetMouseButtonDown(0)) 
+        {
+            Debug.Log("bum toisto");
+            pupu.SetTrigger("test2");
+
+            StartCoroutine(MyMethod());
+        }
     }
 }

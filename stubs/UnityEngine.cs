@@ -48,7 +48,7 @@ public class GameObject
     public void SendMessage(string methodName, params object[] value)
     {
         foreach (var b in components.OfType<MonoBehaviour>())
-            b.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(b, value);
+            b.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(b, value);
     }
 }
 

@@ -64,6 +64,7 @@ public class ScriptTests
         Assert.Empty(hit.pupu.triggers);
         Input.buttonsDown.Add(0);
         box.SendMessage("OnTriggerStay", contact);
+        box.SendMessage("OnTriggerStay", contact);
         Engine.Step(1);
         Engine.Step(1);
         Assert.Equal(["test2"], hit.pupu.triggers);
