@@ -17,11 +17,9 @@ public class Movement : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        float a = horizontalSpeed * Input.GetAxis("Mouse X");
-        float b = verticalSpeed * Input.GetAxis("Mouse Y");
         // Mouse X moves along local z and Mouse Y along local y, so direction follows the object's
         // rotation.
-        transform.Translate(0, b, a);
+        transform.Translate(0, verticalSpeed * Input.GetAxis("Mouse Y"), horizontalSpeed * Input.GetAxis("Mouse X"));
 
         // Clamping after the move keeps world height within minKorkeus..maxKorkeus, e.g. y 5.3
         // becomes 5.0.
