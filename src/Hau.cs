@@ -7,12 +7,12 @@ public class Hau : MonoBehaviour
 {
     public AudioSource hau;
 
-    private AudioSource temp;
+    private AudioSource sound;
 
     // Start is called before the first frame update
     void Start()
     {
-        temp = GetComponent<AudioSource>();
+        sound = GetComponent<AudioSource>();
     }
 
     // Update is called once per frame
@@ -20,7 +20,7 @@ public class Hau : MonoBehaviour
     {
         if (Input.GetMouseButtonDown(0)) {
             Debug.Log("hau hau");
-            temp.Play();
+            sound.Play();
         }
         
         

@@ -8,13 +8,13 @@ public class collision : MonoBehaviour
     public GameObject pupuobjekti;
     public AudioSource viha;
 
-    private AudioSource temp;
+    private AudioSource sound;
     private bool inside;
 
     // Start is called before the first frame update
     void Start()
     {
-        temp = GetComponent<AudioSource>();
+        sound = GetComponent<AudioSource>();
     }
 
     // Physics steps note the contact; Update reads the click once a frame.
@@ -32,7 +32,7 @@ public class collision : MonoBehaviour
         yield return new WaitForSeconds(2);
         Destroy(pupuobjekti);
         // Plays this object's own AudioSource, not viha, after the removal.
-        temp.Play();
+        sound.Play();
         Debug.Log("After Waiting 2 Seconds");
     }
 
