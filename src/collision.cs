@@ -25,7 +25,7 @@ public class collision : MonoBehaviour
         inside = true;
     }
     
-    IEnumerator MyMethod()
+    IEnumerator RemoveBunny()
     {
         Debug.Log("Before Waiting 2 seconds");
         // The animation gets two seconds to play before the object is removed.
@@ -44,7 +44,7 @@ public class collision : MonoBehaviour
             Debug.Log("bum toisto");
             pupu.SetTrigger("test2");
 
-            StartCoroutine(MyMethod());
+            StartCoroutine(RemoveBunny());
         }
     }
 }
